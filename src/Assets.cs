@@ -22,6 +22,8 @@ namespace WAMS1
         /// </summary>
         private void chkMulti_CheckedChanged(object sender, EventArgs e)
         {
+            if (!chkMulti.Checked)
+                return;
             chkSingle.Checked = false;
             assetSNTextBox.Text = "";
             assetSNTextBox.Enabled = false;
@@ -36,7 +38,8 @@ namespace WAMS1
         /// </summary>
         private void chkSingle_CheckedChanged(object sender, EventArgs e)
         {
-            chkMulti.Checked = false;
+            if (chkSingle.Checked)
+                chkMulti.Checked = false;
         }
 
         private void tblAssetBindingNavigatorSaveItem_Click(object sender, EventArgs e)
