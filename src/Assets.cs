@@ -10,6 +10,7 @@ namespace WAMS1
     public partial class Assets : Form
     {
         private int idNo = 0;
+        private const string NewTagPrompt = "Need to replace the tag...Scan a new one";
 
         public Assets()
         {
@@ -145,18 +146,17 @@ namespace WAMS1
         {
             //Load
             GetID();
-            // This prompt is placed in the new-tag box. Any text left there takes priority as the
-            // tag when an edit is saved.
-            tagIDTextBox2.Text = "Need to replace the tag...Scan a new one";
+            // This prompt is placed in the new-tag box. Any other text left there takes priority as
+            // the tag when an edit is saved.
+            tagIDTextBox2.Text = NewTagPrompt;
             LoadCMB();
             if (string.IsNullOrEmpty(label5.Text))
                 label5.Text = "0";
         }
 
         /// <summary>
-        /// Creates a batch of assets with consecutive ids, starting at the id shown in label5. It
-        /// does anything only when "Multiple Assets At Once" is ticked. With Single Asset ticked
-        /// the click has no effect.
+        /// Creates a batch of assets with consecutive ids, starting at the id shown in label5, when
+        /// "Multiple Assets At Once" is ticked, else one asset with that id. Then it reopens the form.
         /// </summary>
         private void btnSave1_Click(object sender, EventArgs e)
         {
@@ -217,6 +217,9 @@ namespace WAMS1
                 }
                 else
                 {
+                    SaveSingle(id);
+                    this.Close();
+                    new Assets().Show();
                 }
             }
             catch (Exception)
@@ -225,7 +228,7 @@ namespace WAMS1
         }
 
         /// <summary>
-        /// Does the same work as btnSave1_Click, including reopening the form afterwards.
+        /// Does the same work as btnSave1_Click, but closes the form afterwards.
         /// </summary>
         private void btnSave2_Click(object sender, EventArgs e)
         {
@@ -269,18 +272,44 @@ namespace WAMS1
                             }
                         }
                         MessageBox.Show("Multi Asset created successfully...NO RFID TAG OR SERIAL NUMBER ASSIGNED", "AT RAMS - System Information", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
-                        // Reopening the form makes GetID compute the next free id again.
                         this.Close();
-                        new Assets().Show();
                     }
                 }
                 else
                 {
+                    SaveSingle(id);
+                    this.Close();
                 }
             }
             catch (Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// Creates one asset with the given id and the details as typed, its serial number and tag
+        /// included.
+        /// </summary>
+        private void SaveSingle(int id)
+        {
+            string razorCON = Environment.CurrentDirectory;
+            using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + razorCON + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
+            {
+                myCon.Open();
+                using (SqlCeCommand myCmd = new SqlCeCommand("INSERT INTO tblAsset (id,assetName,assetDescription,assetColour,assetSN,tagID,createDate) VALUES (@id,@assetName,@assetDescription,@assetColour,@assetSN,@tagID,@createDate);", myCon))
+                {
+                    myCmd.Parameters.AddWithValue("@id", id);
+                    myCmd.Parameters.AddWithValue("@assetName", assetNameTextBox.Text);
+                    myCmd.Parameters.AddWithValue("@assetDescription", assetDescriptionTextBox.Text);
+                    myCmd.Parameters.AddWithValue("@assetColour", assetColourTextBox.Text);
+                    myCmd.Parameters.AddWithValue("@assetSN", assetSNTextBox.Text);
+                    myCmd.Parameters.AddWithValue("@tagID", tagIDTextBox.Text);
+                    myCmd.Parameters.AddWithValue("@createDate", createDateDateTimePicker.Value);
+                    myCmd.ExecuteNonQuery();
+                }
+                myCon.Close();
+            }
+            MessageBox.Show("Asset created successfully...", "AT RAMS - System Information", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         }
 
         /// <summary>
@@ -318,10 +347,10 @@ namespace WAMS1
                             using (SqlCeCommand myCmd1 = new SqlCeCommand("UPDATE tblAsset SET assetName=@assetName,assetDescription=@assetDescription,assetColour=@assetColour,assetSN=@assetSN,tagID=@tagID,createDate=@createDate WHERE id=@id;", myCon))
                             {
                                 // A replacement tag in tagIDTextBox2 takes priority. When it is
-                                // blank the current tag in tagIDTextBox1 is kept.
-                                if (string.IsNullOrEmpty(tagIDTextBox2.Text))
+                                // blank or still the load's prompt, the tag in tagIDTextBox1 is kept.
+                                if (string.IsNullOrEmpty(tagIDTextBox2.Text) || tagIDTextBox2.Text == NewTagPrompt)
                                     tagID = tagIDTextBox1.Text;
-                                if (!string.IsNullOrEmpty(tagIDTextBox2.Text))
+                                if (!string.IsNullOrEmpty(tagIDTextBox2.Text) && tagIDTextBox2.Text != NewTagPrompt)
                                     tagID = tagIDTextBox2.Text;
                                 // label1 is filled only by the lookups (tag, serial number or
                                 // name). It must hold an id from one of them for the update to
@@ -389,10 +418,11 @@ namespace WAMS1
                         {
                             using (SqlCeCommand myCmd1 = new SqlCeCommand("UPDATE tblAsset SET assetName=@assetName,assetDescription=@assetDescription,assetColour=@assetColour,assetSN=@assetSN,tagID=@tagID,createDate=@createDate WHERE id=@id;", myCon))
                             {
-                                // The new tag wins over the current one whenever it is not blank.
-                                if (string.IsNullOrEmpty(tagIDTextBox2.Text))
+                                // The new tag wins over the current one whenever it is neither
+                                // blank nor the prompt.
+                                if (string.IsNullOrEmpty(tagIDTextBox2.Text) || tagIDTextBox2.Text == NewTagPrompt)
                                     tagID = tagIDTextBox1.Text;
-                                if (!string.IsNullOrEmpty(tagIDTextBox2.Text))
+                                if (!string.IsNullOrEmpty(tagIDTextBox2.Text) && tagIDTextBox2.Text != NewTagPrompt)
                                     tagID = tagIDTextBox2.Text;
                                 myCmd1.Parameters.AddWithValue("@id", label1.Text);
                                 myCmd1.Parameters.AddWithValue("@assetName", cmbName.Text);
