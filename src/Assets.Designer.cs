@@ -390,6 +390,7 @@ namespace WAMS1
             this.btnScan.TabIndex = 13;
             this.btnScan.Text = "SCAN";
             this.btnScan.UseVisualStyleBackColor = true;
+            this.btnScan.Click += new System.EventHandler(this.btnScan_Click);
             // 
             // tagIDTextBox
             // 
@@ -642,6 +643,7 @@ namespace WAMS1
             this.btnEditScan.TabIndex = 14;
             this.btnEditScan.Text = "SCAN";
             this.btnEditScan.UseVisualStyleBackColor = true;
+            this.btnEditScan.Click += new System.EventHandler(this.btnScan_Click);
             // 
             // label6
             // 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -745,6 +746,38 @@ namespace WAMS1
         private void pictureBox1_Click(object sender, EventArgs e)
         {
             this.toolTip1.SetToolTip(this.pictureBox1, "When creating multiple assets at once, the system will use the generic information (asset type, description etc) from the Text Boxes below. Each asset will then be created and its asset number added to the name so that you can differentiate between the various assets. Later on you can then assign serial numbers and Tag ID's per asset.");
+        }
+
+        /// <summary>
+        /// Opens the reader and puts the first tag it reads into the tag box beside the SCAN button
+        /// clicked: Tag ID on the create side, tag ID on the edit side. The tag comes on a timer
+        /// thread, so the box is set on the window's thread.
+        /// </summary>
+        private void btnScan_Click(object sender, EventArgs e)
+        {
+            TextBox tagBox = sender == btnScan ? tagIDTextBox : tagIDTextBox1;
+            MarkTrace reader = new MarkTrace();
+            reader.tcpAddress = WAMS1.Properties.Settings.Default.readerAddress;
+            reader.tcpPort = WAMS1.Properties.Settings.Default.readerPort;
+            List<string> infoMsg;
+            if (!reader.OpenADReader(out infoMsg))
+            {
+                reader.CloseReader();
+                MessageBox.Show(string.Join(Environment.NewLine, infoMsg), "AT RAMS - System Warning...", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                return;
+            }
+            EventHandler<TagArgs> onTag = null;
+            onTag = delegate(object s, TagArgs tag)
+            {
+                reader.NewTagEvent -= onTag;
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    tagBox.Text = tag.EPC;
+                    reader.CloseReader();
+                });
+            };
+            reader.NewTagEvent += onTag;
+            reader.StartReader();
         }
 
         private void label6_Click(object sender, EventArgs e)

@@ -100,15 +100,22 @@ namespace MR6100Api
                 tagCount = 0;
                 if (client == null)
                     return CONNECTION_LOST;
-                Socket socket = client.Client;
-                if (socket.Available > 0)
+                try
                 {
-                    byte[] buffer = new byte[socket.Available];
-                    int n = socket.Receive(buffer);
-                    received.Append(Encoding.ASCII.GetString(buffer, 0, n));
+                    Socket socket = client.Client;
+                    if (socket.Available > 0)
+                    {
+                        byte[] buffer = new byte[socket.Available];
+                        int n = socket.Receive(buffer);
+                        received.Append(Encoding.ASCII.GetString(buffer, 0, n));
+                    }
+                    else if (!IsOpen())
+                        return CONNECTION_LOST;
                 }
-                else if (!IsOpen())
+                catch (SocketException)
+                {
                     return CONNECTION_LOST;
+                }
 
                 string text = received.ToString();
                 int end = text.LastIndexOf('\n');

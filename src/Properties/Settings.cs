@@ -21,5 +21,25 @@ namespace WAMS1.Properties
             get { return (string)this["createID"]; }
             set { this["createID"] = value; }
         }
+
+        /// <summary>
+        /// The IP address of the RFID reader that SCAN reads from.
+        /// </summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("127.0.0.1")]
+        public string readerAddress
+        {
+            get { return (string)this["readerAddress"]; }
+        }
+
+        /// <summary>
+        /// The TCP port of the RFID reader that SCAN reads from.
+        /// </summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("6100")]
+        public int readerPort
+        {
+            get { return (int)this["readerPort"]; }
+        }
     }
 }

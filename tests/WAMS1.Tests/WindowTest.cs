@@ -93,6 +93,19 @@ namespace WAMS1.Tests
             return Application.OpenForms.OfType<Assets>().Single();
         }
 
+        /// <summary>
+        /// Waits, handling the window's messages, until the condition holds or five seconds pass.
+        /// </summary>
+        internal static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
         public void Dispose()
         {
             messageCloser.Stop();
