@@ -52,6 +52,7 @@ namespace WAMS1
         private int lastTotalReads = 0;
         private string _tcpAddress = "";
         private int _tcpPort = 0;
+        private bool running = false;
         //tag id list for filter same tag
 
         private ArrayList idList = new ArrayList();
@@ -132,6 +133,7 @@ namespace WAMS1
             // The seen-tag list is cleared here, so tags read in an earlier session are reported
             // again.
             idList = new System.Collections.ArrayList();
+            running = true;
             tmrScan.Enabled = true;
             tmrReconnect.Enabled = true;
             tmrRate.Enabled = true;
@@ -144,6 +146,7 @@ namespace WAMS1
         public void StopReader()
         {
             idList = new System.Collections.ArrayList();
+            lock (Api) running = false;
             tmrScan.Enabled = false;
             tmrReconnect.Enabled = false;
             tmrRate.Enabled = false;
@@ -151,6 +154,7 @@ namespace WAMS1
         }
         public void CloseReader()
         {
+            lock (Api) running = false;
             tmrScan.Enabled = false;
             tmrReconnect.Enabled = false;
             tmrRate.Enabled = false;
@@ -164,52 +168,63 @@ namespace WAMS1
             // call would otherwise start a second scan on another thread-pool thread. The timer is
             // only re-enabled at the end, after every tag has been handled.
             tmrScan.Enabled = false;
-            string tt = stopwatch.Elapsed.Days.ToString() + "d " + stopwatch.Elapsed.Hours.ToString() + ":" + stopwatch.Elapsed.Minutes.ToString() + ":" + stopwatch.Elapsed.Seconds.ToString();
-            byte loopflag = (byte)0;
-            tagCount = (int)0;
-            // The status is stored in a field so tmrReconnect_Elapsed can inspect the result of
-            // the last scan. tagCount is reset first because it is passed by ref.
-            status = Api.EpcMultiTagIdentify((byte)255, ref tagData, ref tagCount, ref loopflag);
-
-            if (status == (int)MR6100Api.MR6100Api.SUCCESS_RETURN)
+            lock (Api)
             {
-                string antNo = "";
-                string epc = "";
-                string buf = "";
-
-                for (int i = 0; i < tagCount; i++)
+                try
                 {
-                    int j = 0;
-                    epc = "";
+                    string tt = stopwatch.Elapsed.Days.ToString() + "d " + stopwatch.Elapsed.Hours.ToString() + ":" + stopwatch.Elapsed.Minutes.ToString() + ":" + stopwatch.Elapsed.Seconds.ToString();
+                    byte loopflag = (byte)0;
+                    tagCount = (int)0;
+                    // The status is stored in a field so tmrReconnect_Elapsed can inspect the result of
+                    // the last scan. tagCount is reset first because it is passed by ref.
+                    status = Api.EpcMultiTagIdentify((byte)255, ref tagData, ref tagCount, ref loopflag);
 
-                    antNo = string.Format("{0:X2}", tagData[i, 1]);
+                    if (status == (int)MR6100Api.MR6100Api.SUCCESS_RETURN)
+                    {
+                        string antNo = "";
+                        string epc = "";
+                        string buf = "";
 
-                    // Bytes 2 to 13 of each row make up the 12-byte EPC, which gives 24 hex
-                    // characters. Byte 1 holds the antenna number.
-                    for (j = 2; j < 14; j++)
-                    {
-                        buf = string.Format("{0:X2}", tagData[i, j]);
-                        epc += buf;
-                    }
-                    // An all-zero EPC is skipped and is never reported.
-                    if (epc == "000000000000000000000000")
-                        continue;
-                    else if (idList.Contains(epc) && !StreamTags)
-                        continue;
-                    else
-                    {
-                        // With StreamTags off, each EPC is reported once per
-                        // StartReader/StopReader session. With it on, every read raises the event
-                        // and idList does not grow.
-                        if (!StreamTags)
-                            idList.Add(epc);
+                        for (int i = 0; i < tagCount; i++)
+                        {
+                            int j = 0;
+                            epc = "";
+
+                            antNo = string.Format("{0:X2}", tagData[i, 1]);
+
+                            // Bytes 2 to 13 of each row make up the 12-byte EPC, which gives 24 hex
+                            // characters. Byte 1 holds the antenna number.
+                            for (j = 2; j < 14; j++)
+                            {
+                                buf = string.Format("{0:X2}", tagData[i, j]);
+                                epc += buf;
+                            }
+                            // An all-zero EPC is skipped and is never reported.
+                            if (epc == "000000000000000000000000")
+                                continue;
+                            else if (idList.Contains(epc) && !StreamTags)
+                                continue;
+                            else
+                            {
+                                // With StreamTags off, each EPC is reported once per
+                                // StartReader/StopReader session. With it on, every read raises the event
+                                // and idList does not grow.
+                                if (!StreamTags)
+                                    idList.Add(epc);
                            
-                        if (NewTagEvent != null)
-                            NewTagEvent(this, new TagArgs(epc));
+                                if (NewTagEvent != null)
+                                    NewTagEvent(this, new TagArgs(epc));
+                            }
+                        }
                     }
                 }
+                finally
+                {
+                    // A tick that failed still re-enables the timer, unless StopReader or
+                    // CloseReader ran meanwhile.
+                    tmrScan.Enabled = running;
+                }
             }
-            tmrScan.Enabled = true;
         }
 
         private void tmrRate_Elapsed(object sender, ElapsedEventArgs e)
@@ -226,36 +241,39 @@ namespace WAMS1
 
         private void tmrReconnect_Elapsed(object sender, ElapsedEventArgs e)
         {
-            // Only status 2009 from the last scan or reconnect attempt triggers a reconnect, and
-            // only when PortType is 1. A successful reconnect stores the success code, which stops
-            // further attempts.
-            if (status == 2009)
+            // The lock keeps a reconnect and a scan tick from using the reader at the same time.
+            lock (Api)
             {
-                if (MR6100Api.MR6100Api.PortType == 1)
+                // Only status 2009 from the last scan or reconnect attempt triggers a reconnect, and
+                // only when PortType is 1. A successful reconnect stores the success code, which stops
+                // further attempts.
+                if (status == 2009)
                 {
-                    if (Api.isNetWorkConnect(tcpAddress))
+                    if (MR6100Api.MR6100Api.PortType == 1)
                     {
-                        status = Api.TcpConnectReader(tcpAddress, tcpPort);
-                        if (status == (int)MR6100Api.MR6100Api.SUCCESS_RETURN)
-                            iReconnect = 0;
+                        if (Api.isNetWorkConnect(tcpAddress))
+                        {
+                            status = Api.TcpConnectReader(tcpAddress, tcpPort);
+                            if (status == (int)MR6100Api.MR6100Api.SUCCESS_RETURN)
+                                iReconnect = 0;
+                            else
+                                iReconnect += 1;
+                        }
                         else
                             iReconnect += 1;
                     }
-                    else
-                        iReconnect += 1;
+                }
+
+                // At the 3000 ms interval, more than 25 failed attempts means giving up after roughly
+                // 78 seconds. The timer is disabled before CloseReader, which disables it again, and
+                // the counter is reset so a later StartReader begins fresh.
+                if (iReconnect > 25)
+                {
+                    tmrReconnect.Enabled = false;
+                    CloseReader();
+                    iReconnect = 0;
                 }
             }
-
-            // At the 3000 ms interval, more than 25 failed attempts means giving up after roughly
-            // 78 seconds. The timer is disabled before CloseReader, which disables it again, and
-            // the counter is reset so a later StartReader begins fresh.
-            if (iReconnect > 25)
-            {
-                tmrReconnect.Enabled = false;
-                CloseReader();
-                iReconnect = 0;
-            }
-
         }
     }
 

@@ -78,6 +78,29 @@ namespace WAMS1.Tests
         }
 
         [Fact]
+        public void ScanGoesOnAfterAFailingHandlerAndHoldsAfterStop()
+        {
+            reader.NewTagEvent += (sender, tag) =>
+            {
+                if (tag.EPC == "E20000000000000000000004")
+                    throw new InvalidOperationException();
+                reader.StopReader();
+            };
+            Assert.True(reader.OpenADReader(out infoMsg));
+            using (TcpClient peer = listener.AcceptTcpClient())
+            {
+                reader.StartReader();
+                Send(peer, "E20000000000000000000004\n");
+                WindowTest.WaitFor(() => Tags().Length >= 1);
+                Send(peer, "E20000000000000000000005\n");
+                WindowTest.WaitFor(() => Tags().Length >= 2);
+                Send(peer, "E20000000000000000000006\n");
+                System.Threading.Thread.Sleep(300);
+                Assert.Equal(new[] { "E20000000000000000000004", "E20000000000000000000005" }, Tags());
+            }
+        }
+
+        [Fact]
         public void ReconnectsAfterPeerCloses()
         {
             Assert.True(reader.OpenADReader(out infoMsg));
