@@ -71,6 +71,7 @@ namespace WAMS1
                         {
                             count++;
                         }
+                        myReader.Close();
                         if (count >= 1)
                         {
                             SqlCeDataReader datReader = myCmd.ExecuteReader();
@@ -104,8 +105,9 @@ namespace WAMS1
                     LoadCMB();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "AT RAMS - System Warning...", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -223,8 +225,9 @@ namespace WAMS1
                     new Assets().Show();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "AT RAMS - System Warning...", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -282,8 +285,9 @@ namespace WAMS1
                     this.Close();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "AT RAMS - System Warning...", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -341,6 +345,7 @@ namespace WAMS1
                         {
                             count++;
                         }
+                        myReader.Close();
                         // The update runs only when exactly one row has this id. With no match, or
                         // more than one, nothing is written and no message is shown.
                         if (count == 1)
@@ -381,8 +386,9 @@ namespace WAMS1
                     myCon.Close();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "AT RAMS - System Warning...", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -414,6 +420,7 @@ namespace WAMS1
                         {
                             count++;
                         }
+                        myReader.Close();
                         // As in btnSaveNew2_Click, only a single matching id leads to an update.
                         if (count == 1)
                         {
@@ -444,8 +451,9 @@ namespace WAMS1
                     myCon.Close();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "AT RAMS - System Warning...", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -471,6 +479,7 @@ namespace WAMS1
                         {
                             count++;
                         }
+                        myReader.Close();
                         // Rows are counted first so that a tag with no matches can show the
                         // message in the else branch.
                         if (count >= 1)
@@ -537,6 +546,7 @@ namespace WAMS1
                         {
                             count++;
                         }
+                        myReader.Close();
                         // When several rows share a serial number, only the first one read is
                         // loaded.
                         if (count >= 1)
@@ -640,6 +650,7 @@ namespace WAMS1
                         {
                             count++;
                         }
+                        myReader.Close();
                         // Names made by a batch carry their id as a suffix. A bare shared name may
                         // therefore match no row at all.
                         if (count >= 1)
@@ -701,6 +712,7 @@ namespace WAMS1
                         {
                             count++;
                         }
+                        myReader.Close();
                         if (count >= 1)
                         {
                             SqlCeDataReader datReader = myCmd.ExecuteReader();

@@ -65,11 +65,17 @@ namespace WAMS1.Tests
         }
 
         [Fact]
-        public void BatchWithBlankCountMakesThreeAndReopensAtNextId()
+        public void BatchWithCountNotANumberWarnsBlankCountMakesThreeAndReopensAtNextId()
         {
             Assets window = Open();
             Get<CheckBox>(window, "chkMulti").Checked = true;
             Type(window, "assetNameTextBox", "Cam");
+            Type(window, "txtAssCount", "three");
+            Click(window, "btnSave1");
+            Assert.Empty(Rows());
+            Assert.Single(Messages);
+            Assert.Same(window, OnlyWindow());
+
             Type(window, "txtAssCount", "");
             Click(window, "btnSave1");
 
