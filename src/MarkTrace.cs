@@ -39,9 +39,9 @@ namespace WAMS1
         private System.Timers.Timer tmrReconnect = new System.Timers.Timer();
         private System.Timers.Timer tmrRate = new System.Timers.Timer();
         private Stopwatch stopwatch = new Stopwatch();
-        private byte v1 = (byte)0;
-        private byte v2 = (byte)0;
-        private int status = (int)0;
+        private byte firmwareMajor = 0;
+        private byte firmwareMinor = 0;
+        private int status = 0;
         private int tagCount = 0;
         private int iReconnect = 0;
         private byte[,] tagData = null;
@@ -74,8 +74,7 @@ namespace WAMS1
         public bool OpenADReader(out List<string> infoMsg)
         {
             infoMsg = new List<string>();
-            string str = "";
-            int iValue = (int)1;
+            int iValue = 1;
             try
             {
                 // Port 0 or an empty address means the settings are incomplete.
@@ -103,15 +102,15 @@ namespace WAMS1
 
 
             iValue = Api.TcpConnectReader(tcpAddress, tcpPort);
-            if (iValue != (int)MR6100Api.MR6100Api.SUCCESS_RETURN)
+            if (iValue != MR6100Api.MR6100Api.SUCCESS_RETURN)
             {
                 infoMsg.Add("Connect Reader Failed!");
                 return false;
             }
 
             // Address 255 is passed to every reader call.
-            iValue = Api.GetFirmwareVersion((byte)255, ref v1, ref v2);
-            if (iValue != (int)MR6100Api.MR6100Api.SUCCESS_RETURN)
+            iValue = Api.GetFirmwareVersion(255, ref firmwareMajor, ref firmwareMinor);
+            if (iValue != MR6100Api.MR6100Api.SUCCESS_RETURN)
             {
                 infoMsg.Add("Can not connect with the reader!");
                 return false;
@@ -120,11 +119,10 @@ namespace WAMS1
 
             // SetRf and GetRf return codes are ignored, so a failed power setting does not stop
             // the open from succeeding.
-            iValue = Api.SetRf((byte)255, (byte)27, (byte)27, (byte)27, (byte)27);
+            Api.SetRf(255, 27, 27, 27, 27);
             int[] rf1 = new int[5];
-            int i = Api.GetRf((byte)255, ref rf1);
-            str = String.Format("Firmware version :V{0:d2}.{1:d2}   ", (int)v1, (int)v2);
-            infoMsg.Add(str);
+            Api.GetRf(255, ref rf1);
+            infoMsg.Add(String.Format("Firmware version :V{0:d2}.{1:d2}   ", firmwareMajor, firmwareMinor));
             return true;
         }
 
@@ -132,7 +130,7 @@ namespace WAMS1
         {
             // The seen-tag list is cleared here, so tags read in an earlier session are reported
             // again.
-            idList = new System.Collections.ArrayList();
+            idList = new ArrayList();
             running = true;
             tmrScan.Enabled = true;
             tmrReconnect.Enabled = true;
@@ -145,7 +143,7 @@ namespace WAMS1
         }
         public void StopReader()
         {
-            idList = new System.Collections.ArrayList();
+            idList = new ArrayList();
             lock (Api) running = false;
             tmrScan.Enabled = false;
             tmrReconnect.Enabled = false;
@@ -172,32 +170,25 @@ namespace WAMS1
             {
                 try
                 {
-                    string tt = stopwatch.Elapsed.Days.ToString() + "d " + stopwatch.Elapsed.Hours.ToString() + ":" + stopwatch.Elapsed.Minutes.ToString() + ":" + stopwatch.Elapsed.Seconds.ToString();
-                    byte loopflag = (byte)0;
-                    tagCount = (int)0;
+                    byte loopflag = 0;
+                    tagCount = 0;
                     // The status is stored in a field so tmrReconnect_Elapsed can inspect the result of
                     // the last scan. tagCount is reset first because it is passed by ref.
-                    status = Api.EpcMultiTagIdentify((byte)255, ref tagData, ref tagCount, ref loopflag);
+                    status = Api.EpcMultiTagIdentify(255, ref tagData, ref tagCount, ref loopflag);
 
-                    if (status == (int)MR6100Api.MR6100Api.SUCCESS_RETURN)
+                    if (status == MR6100Api.MR6100Api.SUCCESS_RETURN)
                     {
-                        string antNo = "";
                         string epc = "";
-                        string buf = "";
 
                         for (int i = 0; i < tagCount; i++)
                         {
-                            int j = 0;
                             epc = "";
-
-                            antNo = string.Format("{0:X2}", tagData[i, 1]);
 
                             // Bytes 2 to 13 of each row make up the 12-byte EPC, which gives 24 hex
                             // characters. Byte 1 holds the antenna number.
-                            for (j = 2; j < 14; j++)
+                            for (int j = 2; j < 14; j++)
                             {
-                                buf = string.Format("{0:X2}", tagData[i, j]);
-                                epc += buf;
+                                epc += string.Format("{0:X2}", tagData[i, j]);
                             }
                             // An all-zero EPC is skipped and is never reported.
                             if (epc == "000000000000000000000000")
@@ -254,7 +245,7 @@ namespace WAMS1
                         if (Api.isNetWorkConnect(tcpAddress))
                         {
                             status = Api.TcpConnectReader(tcpAddress, tcpPort);
-                            if (status == (int)MR6100Api.MR6100Api.SUCCESS_RETURN)
+                            if (status == MR6100Api.MR6100Api.SUCCESS_RETURN)
                                 iReconnect = 0;
                             else
                                 iReconnect += 1;
