@@ -54,8 +54,7 @@ namespace WAMS1
         {
             try
             {
-                string razorCON = Environment.CurrentDirectory;
-                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + razorCON + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
+                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + Environment.CurrentDirectory + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
                 {
                     //Need to open connection
                     myCon.Open();
@@ -78,20 +77,12 @@ namespace WAMS1
                             if (datReader.Read())
                             {
                                 string id = datReader["id"].ToString();
-                                string tagid = datReader["tagID"].ToString();
-                                string assetname = datReader["assetName"].ToString();
-                                string assetdescription = datReader["assetDescription"].ToString();
-                                string assetcolour = datReader["assetColour"].ToString();
-                                string assettype = datReader["assetSN"].ToString();
-                                string createdate = datReader["createDate"].ToString();
 
                                 // The setting is saved before it is read back and parsed, so the
                                 // shown value always comes from the stored id.
                                 WAMS1.Properties.Settings.Default.createID = id;
                                 WAMS1.Properties.Settings.Default.Save();
-                                int cr = Convert.ToInt32(WAMS1.Properties.Settings.Default.createID);
-                                int crValue = cr + 1;
-                                label5.Text = crValue.ToString();
+                                label5.Text = (Convert.ToInt32(WAMS1.Properties.Settings.Default.createID) + 1).ToString();
                             }
                             datReader.Close();
                         }
@@ -120,8 +111,7 @@ namespace WAMS1
         {
             try
             {
-                string razorCON = Environment.CurrentDirectory;
-                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + razorCON + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
+                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + Environment.CurrentDirectory + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
                 {
                     DataTable datatbl = new DataTable();
                     myCon.Open();
@@ -177,8 +167,7 @@ namespace WAMS1
                     // The count comes from free text. A blank box falls back to 3, the same
                     // default chkMulti sets.
                     int assCount = Convert.ToInt32(txtAssCount.Text);
-                    string razorCON = Environment.CurrentDirectory;
-                    using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + razorCON + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
+                    using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + Environment.CurrentDirectory + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
                     {
 
                         myCon.Open();
@@ -247,8 +236,7 @@ namespace WAMS1
                     if (string.IsNullOrEmpty(txtAssCount.Text))
                         txtAssCount.Text = "3";
                     int assCount = Convert.ToInt32(txtAssCount.Text);
-                    string razorCON = Environment.CurrentDirectory;
-                    using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + razorCON + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
+                    using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + Environment.CurrentDirectory + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
                     {
 
                         myCon.Open();
@@ -297,8 +285,7 @@ namespace WAMS1
         /// </summary>
         private void SaveSingle(int id)
         {
-            string razorCON = Environment.CurrentDirectory;
-            using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + razorCON + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
+            using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + Environment.CurrentDirectory + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
             {
                 myCon.Open();
                 using (SqlCeCommand myCmd = new SqlCeCommand("INSERT INTO tblAsset (id,assetName,assetDescription,assetColour,assetSN,tagID,createDate) VALUES (@id,@assetName,@assetDescription,@assetColour,@assetSN,@tagID,@createDate);", myCon))
@@ -332,8 +319,7 @@ namespace WAMS1
                     return;
                 }
                 string tagID = "";
-                string razorCON = Environment.CurrentDirectory;
-                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + razorCON + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
+                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + Environment.CurrentDirectory + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
                 {
                     myCon.Open();
                     using (SqlCeCommand myCmd = new SqlCeCommand("SELECT * FROM tblAsset WHERE id=@id;", myCon))
@@ -407,8 +393,7 @@ namespace WAMS1
                 }
 
                 string tagID = "";
-                string razorCON = Environment.CurrentDirectory;
-                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + razorCON + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
+                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + Environment.CurrentDirectory + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
                 {
                     myCon.Open();
                     using (SqlCeCommand myCmd = new SqlCeCommand("SELECT * FROM tblAsset WHERE id=@id;", myCon))
@@ -465,9 +450,7 @@ namespace WAMS1
         {
             try
             {
-                string tagID = "";
-                string razorCON = Environment.CurrentDirectory;
-                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + razorCON + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
+                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + Environment.CurrentDirectory + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
                 {
                     myCon.Open();
                     using (SqlCeCommand myCmd = new SqlCeCommand("SELECT * FROM tblAsset WHERE tagID=@tagID;", myCon))
@@ -488,7 +471,6 @@ namespace WAMS1
                             if (datReader.Read())
                             {
                                 string id = datReader["id"].ToString();
-                                string tagid = datReader["tagID"].ToString();
                                 string assetname = datReader["assetName"].ToString();
                                 string assetdescription = datReader["assetDescription"].ToString();
                                 string assetcolour = datReader["assetColour"].ToString();
@@ -532,9 +514,7 @@ namespace WAMS1
         {
             try
             {
-                string tagID = "";
-                string razorCON = Environment.CurrentDirectory;
-                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + razorCON + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
+                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + Environment.CurrentDirectory + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
                 {
                     myCon.Open();
                     using (SqlCeCommand myCmd = new SqlCeCommand("SELECT * FROM tblAsset WHERE assetSN=@assetSN;", myCon))
@@ -637,8 +617,7 @@ namespace WAMS1
         {
             try
             {
-                string razorCON = Environment.CurrentDirectory;
-                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + razorCON + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
+                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + Environment.CurrentDirectory + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
                 {
                     myCon.Open();
                     using (SqlCeCommand myCmd = new SqlCeCommand("SELECT * FROM tblAsset WHERE assetName=@assetName;", myCon))
@@ -699,8 +678,7 @@ namespace WAMS1
         {
             try
             {
-                string razorCON = Environment.CurrentDirectory;
-                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + razorCON + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
+                using (SqlCeConnection myCon = new SqlCeConnection("Data Source=" + Environment.CurrentDirectory + @"\WAMSDB.sdf;Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=True"))
                 {
                     myCon.Open();
                     using (SqlCeCommand myCmd = new SqlCeCommand("SELECT * FROM tblAsset WHERE assetName=@assetName;", myCon))
