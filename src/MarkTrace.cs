@@ -1,6 +1,5 @@
 using System;
 using System.Timers;
-using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using MR6100Api;
@@ -38,7 +37,6 @@ namespace WAMS1
         private System.Timers.Timer tmrScan = new System.Timers.Timer();
         private System.Timers.Timer tmrReconnect = new System.Timers.Timer();
         private System.Timers.Timer tmrRate = new System.Timers.Timer();
-        private Stopwatch stopwatch = new Stopwatch();
         private byte firmwareMajor = 0;
         private byte firmwareMinor = 0;
         private int status = 0;
@@ -138,7 +136,6 @@ namespace WAMS1
             // This buffer holds up to 500 rows of 14 bytes and is passed by ref to
             // EpcMultiTagIdentify on every scan.
             tagData = new byte[500, 14];
-            stopwatch.Start();
 
         }
         public void StopReader()
@@ -148,7 +145,6 @@ namespace WAMS1
             tmrScan.Enabled = false;
             tmrReconnect.Enabled = false;
             tmrRate.Enabled = false;
-            stopwatch.Reset();
         }
         public void CloseReader()
         {
@@ -156,7 +152,6 @@ namespace WAMS1
             tmrScan.Enabled = false;
             tmrReconnect.Enabled = false;
             tmrRate.Enabled = false;
-            stopwatch.Reset();
             Api.TcpCloseConnect();
         }
 
